@@ -22,7 +22,7 @@ namespace KeywordsHunter.Stubs
         /// </summary>
         public SearchEngine(int port)
         {
-            string file = Path.Combine(Path.GetDirectoryName(typeof(SearchEngine).Assembly.Location), "phrases.txt");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "phrases.txt");
             Phrases = File.ReadAllLines(file, Encoding.UTF8).Select(p => p.Trim()).Where(p => p != "").ToArray();
             Listener = new TcpListener(IPAddress.Loopback, port);
             Listener.Start();
