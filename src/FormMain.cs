@@ -1024,18 +1024,18 @@ namespace KeywordsHunter
             {
                 b_Convert = !b_Convert;
                 if ((e.Column == 2) || (e.Column == 0))
-                    lvResult.ListViewItemSorter = new SortBySubItem(e.Column, b_Convert, 1);
+                    lvResult.ListViewItemSorter = new SortBySubItem(e.Column, !b_Convert, 1);
                 else
-                    lvResult.ListViewItemSorter = new SortBySubItem(e.Column, b_Convert);
+                    lvResult.ListViewItemSorter = new SortBySubItem(e.Column, !b_Convert);
             }
             else // 如果记录的列索引不等于点击的列索引，则从正序开始
             {
                 CurrentColumn = e.Column;
                 b_Convert = false;
                 if ((e.Column == 2) || (e.Column == 0))
-                    lvResult.ListViewItemSorter = new SortBySubItem(e.Column, b_Convert, 1);
+                    lvResult.ListViewItemSorter = new SortBySubItem(e.Column, !b_Convert, 1);
                 else
-                    lvResult.ListViewItemSorter = new SortBySubItem(e.Column, b_Convert);
+                    lvResult.ListViewItemSorter = new SortBySubItem(e.Column, !b_Convert);
             }
             //此方法实现后，排序是自动进行的
         }
