@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
+using KeywordsHunter.Stubs;
 using Xunit;
 using static KeywordsHunter.Tests.Forms;
 
@@ -10,8 +12,15 @@ namespace KeywordsHunter.Tests
     /// <summary>
     /// 授权替身总是拒绝，这些测试从验证之后开始：像queryWork一样调用各引擎的方法
     /// </summary>
-    public class AnalysisTests : EngineTest
+    public class AnalysisTests
     {
+        private readonly SearchEngine Engine = new SearchEngine(0);
+
+        public AnalysisTests()
+        {
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", Engine.Port);
+        }
+
         private static string[][] Analyse(FormMain form, string keyword, string language, string level, params Action<FormMain.ProcessWork>[] engines)
         {
             FormMain.ProcessWork work = new FormMain.ProcessWork(0, form, keyword, language, level, "", "", "", "", false, "", 80);
