@@ -158,6 +158,7 @@ namespace KeywordsHunter
             this.txtResult.TabIndex = 0;
             this.txtResult.Text = "";
             this.txtResult.DoubleClick += new System.EventHandler(this.txtResult_DoubleClick);
+            this.txtResult.TextChanged += new System.EventHandler(this.txtResult_TextChanged);
             // 
             // tabPage1
             // 

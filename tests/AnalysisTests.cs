@@ -47,7 +47,9 @@ namespace KeywordsHunter.Tests
                 new[] { "3", "二手手机", "1" },
                 new[] { "4", "智能手机排行", "1" },
             }, rows);
-            Assert.Equal("手机价格\n手机价格大全\n二手手机\n智能手机排行\n", Find<RichTextBox>(form, "txtResult").Text);
+            RichTextBox output = Find<RichTextBox>(form, "txtResult");
+            Assert.Equal("手机价格\n手机价格大全\n二手手机\n智能手机排行\n", output.Text);
+            Assert.Equal(output.Text.Length, output.SelectionStart);
             form.Hide();
         }
 
