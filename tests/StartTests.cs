@@ -26,7 +26,6 @@ namespace KeywordsHunter.Tests
                 Assert.Equal("127.0.0.1", FormLogin.LoginProxyServer);
                 Assert.Equal(8118, FormLogin.LoginProxyPort);
             }
-            FormLogin.LoginIsProxy = false;
         }
 
         [Fact]
