@@ -13,7 +13,7 @@ namespace KeywordsHunter.Common
         {
             string[] Addresses = NetworkInterface.GetAllNetworkInterfaces()
                 .Select(n => n.GetPhysicalAddress().ToString())
-                .Where(a => a != "" && a.Trim('0') != "")
+                .Where(a => a.Trim('0') != "")
                 .Distinct()
                 .OrderBy(a => a)
                 .ToArray();
