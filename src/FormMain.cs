@@ -911,7 +911,7 @@ namespace KeywordsHunter
             }
 
             //更改按钮标题
-            this.btnRelationKeywords.Text = "开始分析";
+            this.Invoke(new MethodInvoker(delegate { this.btnRelationKeywords.Text = "开始分析"; }));
             this.SetLabel("分析完毕！");
         }
 

@@ -31,6 +31,8 @@ namespace KeywordsHunter.Tests
         [Fact]
         public void AnalysisStopsBehindTheRefusedLicenceCheck()
         {
+            //监听线程只能经Invoke更改控件
+            Control.CheckForIllegalCrossThreadCalls = true;
             FormMain form = new FormMain();
             form.Show();
             Find<TextBox>(form, "txtKeywords").Text = "电脑";
