@@ -39,6 +39,7 @@ namespace KeywordsHunter
                      "这个程序即将退出。",Application.ProductName,MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
                  Application.Exit();
              } 
+             GC.KeepAlive(m);
 
         }
     }
