@@ -51,7 +51,7 @@ namespace KeywordsHunter.Tests
             Assert.Equal("user", credentials.UserName);
             Assert.Equal("secret", credentials.Password);
             Assert.Equal("domain", credentials.Domain);
-            Assert.Null(Remote.ProxySetting("127.0.0.1", "8080", "user", "secret", "").Credentials);
+            Assert.Equal("user", ((NetworkCredential)Remote.ProxySetting("127.0.0.1", "8080", "user", "secret", "").Credentials).UserName);
         }
 
         [Fact]

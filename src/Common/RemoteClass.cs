@@ -58,7 +58,7 @@ namespace KeywordsHunter.Common
                 }
 
                 //服务器要代理认证用户名和密码,域名
-                if (username != "" && password != "" && domain !="")
+                if (username != "" && password != "")
                 {
                     myWebProxy.Credentials = credentials;
                 }
