@@ -991,9 +991,9 @@ namespace KeywordsHunter
                     double dx = 0;
                     double dy = 0;
                     if (sx == "")
-                        return 1;
+                        return sy == "" ? 0 : 1;
                     if (sy == "")
-                        return 0;
+                        return -1;
                     try
                     {
                         dx = double.Parse(sx);
@@ -1004,9 +1004,7 @@ namespace KeywordsHunter
                         return 0;
                     }
 
-                    if (dx >= dy)
-                        return 0;
-                    return 1;
+                    return dx.CompareTo(dy);
                 }
 
                 return iret;

@@ -57,9 +57,12 @@ namespace KeywordsHunter.Tests
         }
 
         [Fact]
-        public void ClickingTheKeywordColumnSortsAndThenReverses()
+        public void ClickingAColumnSortsTextOrNumbersAndThenReverses()
         {
             FormMain form = ShowWithKeywords("beta", "alpha", "gamma");
+            form.SetListView(0, "10");
+            form.SetListView(1, "9");
+            form.SetListView(2, "100");
             ListView list = Find<ListView>(form, "lvResult");
             MethodInfo click = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic);
 
@@ -68,6 +71,12 @@ namespace KeywordsHunter.Tests
 
             click.Invoke(list, new object[] { new ColumnClickEventArgs(1) });
             Assert.Equal(new[] { "gamma", "beta", "alpha" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+
+            click.Invoke(list, new object[] { new ColumnClickEventArgs(2) });
+            Assert.Equal(new[] { "9", "10", "100" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
+
+            click.Invoke(list, new object[] { new ColumnClickEventArgs(2) });
+            Assert.Equal(new[] { "100", "10", "9" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
             form.Hide();
         }
     }
