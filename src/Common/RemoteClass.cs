@@ -140,6 +140,7 @@ namespace KeywordsHunter.Common
             catch (WebException ex)
             {
                 _ErrorInfo = "NetError " + ex.Message;
+                if (ex.Response != null) ex.Response.Close();
             }
             catch (IOException Ex)
             {
@@ -200,7 +201,7 @@ namespace KeywordsHunter.Common
                     intStart = mh.Index + mh.Length;
 
                     //结束位置
-                    mh = Regex.Match(HtmlCode.Substring(intStart, HtmlCode.Length - intStart - 1),
+                    mh = Regex.Match(HtmlCode.Substring(intStart),
                         RegionEnd.Replace("(*)", "(.*?)"), RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     // The end match is found in the text after intStart, so its index is shifted
                     // back to absolute position. For example, index 7 in the remainder plus
@@ -296,6 +297,7 @@ namespace KeywordsHunter.Common
             catch (WebException ex)
             {
                 _ErrorInfo = "NetError " + ex.Message;
+                if (ex.Response != null) ex.Response.Close();
             }
             catch (IOException Ex)
             {
