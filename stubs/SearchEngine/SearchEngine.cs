@@ -107,14 +107,14 @@ namespace KeywordsHunter.Stubs
             for (int i = 0; i < related.Length; i++)
             {
                 string href = "/search?" + (yahoo ? "p=" : "q=") + HttpUtility.UrlEncode(related[i], Encoding.UTF8);
-                string text = Html(related[i]);
+                string text = HttpUtility.HtmlEncode(related[i]);
                 if (yahoo)
                     links.Append("<li><a id=\"srpnat" + i + "\" class=\"\" href=\"" + href + "\" >" + text + "</a></li>\n");
                 else
                     links.Append("<p><a href=\"" + href + "\">" + text + "</a></p>\n");
             }
 
-            string title = Html(query);
+            string title = HttpUtility.HtmlEncode(query);
             string page = "<html><head><title>" + title + "</title></head><body>\n";
             if (yahoo)
                 page += "<span class=\"count\"><strong id=\"resultCount\">" + count + "</strong> results</span>\n"
@@ -126,14 +126,6 @@ namespace KeywordsHunter.Stubs
                 page += "<div id=\"resultStats\"><div>About " + count + " results</div></div>\n"
                     + "<div id=\"brs\"><h3>Searches related to " + title + "</h3>\n" + links + "</div>\n";
             return page + "<div id=\"foot\">&copy;</div>\n</body></html>\n";
-        }
-
-        /// <summary>
-        /// 只转义HTML的特殊字符，中文原样输出
-        /// </summary>
-        private static string Html(string text)
-        {
-            return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;");
         }
     }
 }
