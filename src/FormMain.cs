@@ -230,7 +230,7 @@ namespace KeywordsHunter
                 if (Language == "中文")
                 {
                     //==========查询中文
-                    queryBaidu();
+                    queryGoogleCN();
                 }
                 else
                 {
@@ -245,7 +245,7 @@ namespace KeywordsHunter
             /// <summary>
             /// 中文查询
             /// </summary>
-            public void queryBaidu()
+            public void queryGoogleCN()
             {
                 //http://www.google.com.hk/search?hl=zh-CN&source=hp&biw=1159&bih=620&q=seo&btnG=Google+%E6%90%9C%E7%B4%A2&aq=f&aqi=&aql=&oq=&gs_rfai=
 
@@ -545,9 +545,7 @@ namespace KeywordsHunter
                 ErrorInfo = "";
                 _ResultUrls.Clear();
                 string tempResultUrl = "";
-                ArrayList ResultUrl = new ArrayList();
-
-                ResultUrl = RegexUtil.GetRegValueByGroupText(HtmlCode, RegexString, GroupText, false);
+                ArrayList ResultUrl = RegexUtil.GetRegValueByGroupText(HtmlCode, RegexString, GroupText, false);
                 //取得锚文本值
                 for (int i = 0; i < ResultUrl.Count; i++)
                 {

@@ -38,7 +38,7 @@ namespace KeywordsHunter.Tests
             FormMain form = new FormMain();
             form.Show();
 
-            string[][] rows = Analyse(form, "手机", "中文", "精确", w => w.queryBaidu());
+            string[][] rows = Analyse(form, "手机", "中文", "精确", w => w.queryGoogleCN());
 
             Assert.Equal(new[]
             {
